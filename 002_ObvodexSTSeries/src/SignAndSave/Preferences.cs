@@ -120,6 +120,45 @@ namespace Obvodex.STSeries.SignAndSave {
         }
 
         /// <summary>
+        /// The loaded (or, once edited, the entered) settings, read by the Sign And Save window.
+        /// </summary>
+        public Color InkColor {
+            get { return inkColor; }
+        }
+
+        public Color BackgroundColor {
+            get { return backgroundColor; }
+        }
+
+        public double SignatureThickness {
+            get { return signatureThickness; }
+        }
+
+        public double Zoom {
+            get { return zoom; }
+        }
+
+        public DirectoryInfo SignatureSaveDirectory {
+            get { return signatureSaveDirectory; }
+        }
+
+        public bool AcceptOnOK {
+            get { return acceptOnOK; }
+        }
+
+        public bool CloseOnAccept {
+            get { return closeOnAccept; }
+        }
+
+        public bool ShowTimestamp {
+            get { return isShowTimestamp; }
+        }
+
+        public SignaturePlacementLocation SignaturePlacement {
+            get { return sigPlacementLocation; }
+        }
+
+        /// <summary>
         /// Retrieves all known, non-system colors
         /// </summary>
         private void InitializeColors() {
