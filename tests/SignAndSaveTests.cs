@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Obvodex.STSeries;
+using OfficeHost;
 using Xunit;
 
 namespace Obvodex.Tests
@@ -103,6 +104,53 @@ namespace Obvodex.Tests
             Assert.Equal(new Size(400, 150), shown);
             using (Bitmap image = new Bitmap(Assert.Single(SavedImages())))
                 Assert.Equal(new Size(400, 150), image.Size);
+        }
+
+        private HostApplication AcceptInHost(string hostName)
+        {
+            HostApplication host = new HostApplication(hostName);
+            STSeries.SignAndSave.SignAndSave window = new STSeries.SignAndSave.SignAndSave(host);
+            window.Show();
+            Draw(Field<Panel>(window, "uiPanelSignature"), Signature);
+            Field<Button>(window, "uiButtonAccept").PerformClick();
+            return host;
+        }
+
+        [Theory]
+        [InlineData(SignaturePlacementLocation.InLineWithText, "inline")]
+        [InlineData(SignaturePlacementLocation.BehindText, "behind text")]
+        [InlineData(SignaturePlacementLocation.InFrontOfText, "in front of text")]
+        public void AnAcceptedSignatureIsPlacedInTheWordDocument(SignaturePlacementLocation placement, string wrap)
+        {
+            WriteDefaults("Word", 100, Color.Black, Color.White, placement: placement.ToString());
+
+            Picture picture = Assert.Single(AcceptInHost("Microsoft Word").Placed);
+
+            Assert.Equal(Assert.Single(SavedImages()), picture.File);
+            Assert.Equal(wrap, picture.Wrap);
+        }
+
+        [Fact]
+        public void AnAcceptedSignatureIsPlacedAtTheActiveExcelCellWithExcelsZoom()
+        {
+            WriteDefaults("Excel", 50, Color.Black, Color.White);
+
+            HostApplication excel = AcceptInHost("Microsoft Excel");
+
+            Picture picture = Assert.Single(excel.Placed);
+            Assert.Equal(Assert.Single(SavedImages()), picture.File);
+            Assert.Equal(new[] { excel.ActiveCell.Left, excel.ActiveCell.Top, 200, 75 }, new[] { picture.Left, picture.Top, picture.Width, picture.Height });
+        }
+
+        [Fact]
+        public void AnotherHostUsesTheSignAndSaveSettingsAndOnlySaves()
+        {
+            WriteDefaults("SignAndSave", 200, Color.Black, Color.White);
+
+            Assert.Empty(AcceptInHost("Microsoft Visio").Placed);
+
+            using (Bitmap image = new Bitmap(Assert.Single(SavedImages())))
+                Assert.Equal(new Size(800, 300), image.Size);
         }
     }
 }

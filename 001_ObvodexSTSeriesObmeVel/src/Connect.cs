@@ -51,6 +51,26 @@ namespace Obvodex.STSeries.ObmeVel
         {
         }
 
+        /// <summary>
+        /// Puts the ScripTouch button on the host's Standard command bar.
+        /// </summary>
+        public void OnStartupComplete(ref System.Array custom)
+        {
+            // The host is reached by late binding, so any Office application can load the add-in.
+            CommandBars commandBars = (CommandBars)applicationObject.GetType().InvokeMember(
+                "CommandBars", BindingFlags.GetProperty, null, applicationObject, null);
+            CommandBar standardBar = commandBars["Standard"];
+
+            Object Missing = System.Reflection.Missing.Value;
+
+            // 1 is msoControlButton.
+            this.myButton = (CommandBarButton)standardBar.Controls.Add(1, Missing, Missing, Missing, Missing);
+            this.myButton.Caption = "ScripTouch";
+            this.myButton.Picture = GetImage();
+            this.myButton.Visible = true;
+            this.myButton.Click += new _CommandBarButtonEvents_ClickEventHandler(this.MyButton_Click);
+        }
+
         private stdole.IPictureDisp GetImage()
         {
             stdole.IPictureDisp image = null;

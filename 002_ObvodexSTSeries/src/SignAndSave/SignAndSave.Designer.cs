@@ -47,7 +47,7 @@ namespace Obvodex.STSeries.SignAndSave
             this.uiPanelSignature.Cursor = System.Windows.Forms.Cursors.Cross;
             this.uiPanelSignature.Location = new System.Drawing.Point(12, 12);
             this.uiPanelSignature.Name = "uiPanelSignature";
-            this.uiPanelSignature.Size = new System.Drawing.Size(430, 150);
+            this.uiPanelSignature.Size = new System.Drawing.Size(400, 150);
             this.uiPanelSignature.TabIndex = 0;
             this.uiPanelSignature.Paint += new System.Windows.Forms.PaintEventHandler(this.UI_Panel_Signature_Paint);
             this.uiPanelSignature.MouseDown += new System.Windows.Forms.MouseEventHandler(this.UI_Panel_Signature_MouseDown);
@@ -59,7 +59,7 @@ namespace Obvodex.STSeries.SignAndSave
             this.uiButtonAccept.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.uiButtonAccept.Location = new System.Drawing.Point(12, 174);
             this.uiButtonAccept.Name = "uiButtonAccept";
-            this.uiButtonAccept.Size = new System.Drawing.Size(75, 23);
+            this.uiButtonAccept.Size = new System.Drawing.Size(70, 23);
             this.uiButtonAccept.TabIndex = 1;
             this.uiButtonAccept.Text = "Accept";
             this.uiButtonAccept.UseVisualStyleBackColor = true;
@@ -68,9 +68,9 @@ namespace Obvodex.STSeries.SignAndSave
             // uiButtonClear
             // 
             this.uiButtonClear.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.uiButtonClear.Location = new System.Drawing.Point(93, 174);
+            this.uiButtonClear.Location = new System.Drawing.Point(88, 174);
             this.uiButtonClear.Name = "uiButtonClear";
-            this.uiButtonClear.Size = new System.Drawing.Size(75, 23);
+            this.uiButtonClear.Size = new System.Drawing.Size(70, 23);
             this.uiButtonClear.TabIndex = 2;
             this.uiButtonClear.Text = "Clear";
             this.uiButtonClear.UseVisualStyleBackColor = true;
@@ -79,9 +79,9 @@ namespace Obvodex.STSeries.SignAndSave
             // uiButtonOK
             // 
             this.uiButtonOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.uiButtonOK.Location = new System.Drawing.Point(174, 174);
+            this.uiButtonOK.Location = new System.Drawing.Point(164, 174);
             this.uiButtonOK.Name = "uiButtonOK";
-            this.uiButtonOK.Size = new System.Drawing.Size(75, 23);
+            this.uiButtonOK.Size = new System.Drawing.Size(70, 23);
             this.uiButtonOK.TabIndex = 3;
             this.uiButtonOK.Text = "OK";
             this.uiButtonOK.UseVisualStyleBackColor = true;
@@ -90,7 +90,7 @@ namespace Obvodex.STSeries.SignAndSave
             // uiButtonPreferences
             // 
             this.uiButtonPreferences.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.uiButtonPreferences.Location = new System.Drawing.Point(274, 174);
+            this.uiButtonPreferences.Location = new System.Drawing.Point(245, 174);
             this.uiButtonPreferences.Name = "uiButtonPreferences";
             this.uiButtonPreferences.Size = new System.Drawing.Size(87, 23);
             this.uiButtonPreferences.TabIndex = 4;
@@ -101,7 +101,7 @@ namespace Obvodex.STSeries.SignAndSave
             // uiButtonAbout
             // 
             this.uiButtonAbout.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.uiButtonAbout.Location = new System.Drawing.Point(367, 174);
+            this.uiButtonAbout.Location = new System.Drawing.Point(337, 174);
             this.uiButtonAbout.Name = "uiButtonAbout";
             this.uiButtonAbout.Size = new System.Drawing.Size(75, 23);
             this.uiButtonAbout.TabIndex = 5;
@@ -111,7 +111,7 @@ namespace Obvodex.STSeries.SignAndSave
             // 
             // SignAndSave
             // 
-            this.ClientSize = new System.Drawing.Size(454, 209);
+            this.ClientSize = new System.Drawing.Size(424, 209);
             this.Controls.Add(this.uiButtonAbout);
             this.Controls.Add(this.uiButtonPreferences);
             this.Controls.Add(this.uiButtonOK);

@@ -51,7 +51,7 @@ namespace Obvodex.STSeries.SignAndSave
             this.application = application;
             if (application != null)
             {
-                String hostName = ((String)application.GetType().InvokeMember("Name", BindingFlags.GetProperty, null, application, null)).Replace(" ", "");
+                String hostName = ((String)LateBound(application, "Name", BindingFlags.GetProperty)).Replace(" ", "");
                 if (Enum.IsDefined(typeof(CallingProgram), hostName))
                     callingProgram = (CallingProgram)Enum.Parse(typeof(CallingProgram), hostName);
             }
@@ -127,7 +127,47 @@ namespace Obvodex.STSeries.SignAndSave
         }
 
         /// <summary>
-        /// Saves the signature at the pad's size times the zoom; with nothing signed it only beeps.
+        /// Reads a property or calls a method of a host object by name, as Office add-ins do.
+        /// </summary>
+        private static object LateBound(object target, String member, BindingFlags kind, params object[] args)
+        {
+            return target.GetType().InvokeMember(member, kind, null, target, args);
+        }
+
+        /// <summary>
+        /// Places a saved signature in the host's document: in Word at the selection, with the
+        /// placement set in Preferences; in Excel at the active cell. Other hosts keep the file only.
+        /// </summary>
+        private void PlaceSignature(String file, int width, int height)
+        {
+            if (callingProgram == CallingProgram.MicrosoftWord)
+            {
+                object selection = LateBound(application, "Selection", BindingFlags.GetProperty);
+                object inlineShapes = LateBound(selection, "InlineShapes", BindingFlags.GetProperty);
+                object inlineShape = LateBound(inlineShapes, "AddPicture", BindingFlags.InvokeMethod, file);
+                if (sigPlacementLocation != SignaturePlacementLocation.InLineWithText)
+                {
+                    object shape = LateBound(inlineShape, "ConvertToShape", BindingFlags.InvokeMethod);
+                    object wrapFormat = LateBound(shape, "WrapFormat", BindingFlags.GetProperty);
+                    // 5 is wdWrapBehind and 3 is wdWrapFront.
+                    int wrapType = sigPlacementLocation == SignaturePlacementLocation.BehindText ? 5 : 3;
+                    LateBound(wrapFormat, "Type", BindingFlags.SetProperty, wrapType);
+                }
+            }
+            else if (callingProgram == CallingProgram.MicrosoftExcel)
+            {
+                object sheet = LateBound(application, "ActiveSheet", BindingFlags.GetProperty);
+                object cell = LateBound(application, "ActiveCell", BindingFlags.GetProperty);
+                object shapes = LateBound(sheet, "Shapes", BindingFlags.GetProperty);
+                // Not linked to the file (0), saved with the document (-1).
+                LateBound(shapes, "AddPicture", BindingFlags.InvokeMethod, file, 0, -1,
+                    LateBound(cell, "Left", BindingFlags.GetProperty), LateBound(cell, "Top", BindingFlags.GetProperty), width, height);
+            }
+        }
+
+        /// <summary>
+        /// Saves the signature at the pad's size times the zoom and places it in the host's
+        /// document; with nothing signed it only beeps.
         /// </summary>
         private void Accept()
         {
@@ -136,7 +176,9 @@ namespace Obvodex.STSeries.SignAndSave
                 System.Media.SystemSounds.Beep.Play();
                 return;
             }
-            SaveSignature((int)(uiPanelSignature.Width * zoom / 100), (int)(uiPanelSignature.Height * zoom / 100));
+            int width = (int)(uiPanelSignature.Width * zoom / 100);
+            int height = (int)(uiPanelSignature.Height * zoom / 100);
+            PlaceSignature(SaveSignature(width, height), width, height);
             if (closeOnAccept)
                 this.Close();
         }
