@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
@@ -19,21 +18,11 @@ namespace Obvodex.Tests
 
         /// <summary>
         /// Under Mono the button's picture cannot be made, and GetImage shows that in a message
-        /// box; it is closed as soon as it shows.
+        /// box, which is closed.
         /// </summary>
         private void ConnectAfterStartup()
         {
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form form in new ArrayList(Application.OpenForms))
-                        if (form.GetType().Name == "MessageBoxForm")
-                            form.Close();
-                };
-                timer.Start();
-                connect.OnConnection(host, ext_ConnectMode.ext_cm_AfterStartup, null, ref custom);
-            }
+            ClosingDialogs(() => connect.OnConnection(host, ext_ConnectMode.ext_cm_AfterStartup, null, ref custom));
         }
 
         private CommandBarButton[] StandardBar()

@@ -31,6 +31,26 @@ namespace Obvodex.Tests
             Directory.Delete(SaveFolder, true);
         }
 
+        /// <summary>
+        /// Runs the action, closing each modal dialog it shows; returns how many it showed.
+        /// </summary>
+        protected static int ClosingDialogs(Action action)
+        {
+            System.Collections.Generic.HashSet<Form> shown = new System.Collections.Generic.HashSet<Form>();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                        if (form.Modal && shown.Add(form))
+                            form.Close();
+                };
+                timer.Start();
+                action();
+            }
+            return shown.Count;
+        }
+
         protected static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);

@@ -19,7 +19,6 @@ namespace Obvodex.Tests
         [Fact]
         public void SavedValuesAreLoadedByTheNextPreferencesOfThatProgramOnly()
         {
-            Directory.CreateDirectory(Path.Combine(AppData, "Obvodex", "Word"));
             Preferences preferences = new Preferences(CallingProgram.MicrosoftWord);
             Field<ComboBox>(preferences, "uiComboBoxSignatureColor").SelectedItem = "Red";
             Field<ComboBox>(preferences, "uiComboBoxBackgroundColor").SelectedItem = "Yellow";
@@ -115,6 +114,52 @@ namespace Obvodex.Tests
             Call(preferences, "UI_TrackBar_LineThickness_Scroll", null, EventArgs.Empty);
             Assert.Equal(1.5, preferences.SignatureThickness);
             Assert.Equal("1", Field<TextBox>(preferences, "uiTextBoxLineThickness").Text);
+        }
+
+        [Fact]
+        public void ATypedExistingFolderIsTheSavedFolder()
+        {
+            Preferences preferences = new Preferences(CallingProgram.SignAndSave);
+            Field<TextBox>(preferences, "uiTextBoxFilePath").Text = SaveFolder;
+            Call(preferences, "UI_Button_Save_Click", null, EventArgs.Empty);
+
+            Assert.Equal(SaveFolder, new Preferences(CallingProgram.SignAndSave).SignatureSaveDirectory.ToString());
+        }
+
+        [Theory]
+        [InlineData("LineThickness", "KeyPress", "")]
+        [InlineData("LineThickness", "Leave", "99999999999")]
+        [InlineData("Zoom", "KeyPress", "99999999999")]
+        [InlineData("Zoom", "Leave", "")]
+        public void AnEmptyOrOverlongNumberIsRefusedAndTheCurrentValueShown(string box, string handler, string text)
+        {
+            Preferences preferences = new Preferences(CallingProgram.SignAndSave);
+            TextBox textBox = Field<TextBox>(preferences, "uiTextBox" + box);
+            string shown = textBox.Text;
+
+            textBox.Text = text;
+            Call(preferences, "UI_TextBox_" + box + "_" + handler, null, handler == "Leave" ? EventArgs.Empty : new KeyPressEventArgs('\r'));
+
+            Assert.Equal(shown, textBox.Text);
+            Assert.Equal(1.5, preferences.SignatureThickness);
+            Assert.Equal(100, preferences.Zoom);
+        }
+
+        [Fact]
+        public void AfterARelabelToCustomChoosingCustomOpensTheInkColourDialogAgain()
+        {
+            WriteDefaults("SignAndSave", 100, Color.FromArgb(255, 1, 2, 3), Color.White);
+            // The loaded ink colour is no named colour, so it is shown as "Custom...".
+            Preferences preferences = new Preferences(CallingProgram.SignAndSave);
+            ComboBox inkColors = Field<ComboBox>(preferences, "uiComboBoxSignatureColor");
+
+            // Enter on text that matches no colour relabels the box to "Custom...".
+            inkColors.SelectedIndex = -1;
+            Call(preferences, "UI_ComboBox_SignatureColor_KeyUp", null, new KeyEventArgs(Keys.Enter));
+            Assert.Equal("Custom...", inkColors.SelectedItem);
+
+            inkColors.SelectedItem = "Red";
+            Assert.Equal(1, ClosingDialogs(() => inkColors.SelectedItem = "Custom..."));
         }
     }
 }

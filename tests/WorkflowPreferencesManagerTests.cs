@@ -1,4 +1,3 @@
-using System.IO;
 using Obvodex.STSeries.SignAndSave;
 using Xunit;
 
@@ -9,7 +8,6 @@ namespace Obvodex.Tests
         [Fact]
         public void CustomNoneAndEmptyPreferencesSurviveASaveAndLoad()
         {
-            Directory.CreateDirectory(Path.Combine(AppData, "Obvodex", "SignAndSave"));
             WorkflowPreferencesManager manager = WorkflowPreferencesManager.Instance();
             manager.AdobePreference = "adobe.flow";
             manager.WordPreference = null;

@@ -552,8 +552,10 @@ namespace Obvodex.STSeries.SignAndSave {
             FileInfo preferencesPath = new FileInfo(appDataPath);
 
             try {
-                // XmlTextWriter creates or overwrites the file at this path. The element names
-                // written here are the ones InitializeDefaults reads back.
+                // XmlTextWriter creates or overwrites the file at this path, in its folder made
+                // first if missing. The element names written here are the ones InitializeDefaults
+                // reads back.
+                preferencesPath.Directory.Create();
                 using (XmlTextWriter writer = new XmlTextWriter(preferencesPath.ToString(), null)) {
 
                     writer.WriteStartDocument();
@@ -953,13 +955,12 @@ namespace Obvodex.STSeries.SignAndSave {
                                 uiComboBoxSignatureColor.Text = "Custom...";
                             }
                         }
-                    } else {
-                        uiLabelSignatureColorIndicator.BackColor = this.inkColor;
                     }
+                    uiLabelSignatureColorIndicator.BackColor = this.inkColor;
 
+                } else {
+                    this.openCustomDialog = true;
                 }
-            } else {
-                openCustomDialog = true;
             }
         }
 
@@ -1004,8 +1005,9 @@ namespace Obvodex.STSeries.SignAndSave {
         }
 
         /// <summary>
-        /// Save is enabled only while the typed folder exists. A path that cannot be parsed is
-        /// treated as missing. An empty box leaves the current state unchanged.
+        /// Save is enabled only while the typed folder exists, and that folder becomes the save
+        /// folder. A path that cannot be parsed is treated as missing. An empty box leaves the
+        /// current state unchanged.
         /// </summary>
         private void UI_TextBox_FilePath_TextChanged(object sender, System.EventArgs e) {
 
@@ -1013,6 +1015,7 @@ namespace Obvodex.STSeries.SignAndSave {
                 try {
                     DirectoryInfo newDirInfo = new DirectoryInfo(uiTextBoxFilePath.Text);
                     if (newDirInfo.Exists) {
+                        this.signatureSaveDirectory = newDirInfo;
                         this.uiButtonSave.Enabled = true;
                         this.uiLabelDirectoryWarning.Visible = false;
                     } else {
@@ -1049,9 +1052,9 @@ namespace Obvodex.STSeries.SignAndSave {
 
                 }
 
-                int textVal = Int32.Parse(this.uiTextBoxLineThickness.Text);
+                int textVal;
 
-                if (textVal > 0 && textVal < 101) {
+                if (Int32.TryParse(this.uiTextBoxLineThickness.Text, out textVal) && textVal > 0 && textVal < 101) {
                     this.uiTrackBarLineThickness.Value = textVal;
                     // Same mapping as the slider. For example, entering 5 gives (5 - 1) * 0.25 +
                     // 1.50 = 2.50.
@@ -1086,9 +1089,9 @@ namespace Obvodex.STSeries.SignAndSave {
 
             }
 
-            int textVal = Int32.Parse(this.uiTextBoxLineThickness.Text);
+            int textVal;
 
-            if (textVal > 0 && textVal < 101) {
+            if (Int32.TryParse(this.uiTextBoxLineThickness.Text, out textVal) && textVal > 0 && textVal < 101) {
                 this.uiTrackBarLineThickness.Value = textVal;
                 this.signatureThickness = (this.uiTrackBarLineThickness.Value-1)*(0.25) + 1.50;
                 this.uiTextBoxLineThickness.Text = this.uiTrackBarLineThickness.Value.ToString();
@@ -1121,9 +1124,9 @@ namespace Obvodex.STSeries.SignAndSave {
 
                 }
 
-                int textVal = Int32.Parse(this.uiTextBoxZoom.Text);
+                int textVal;
 
-                if (textVal >= uiTrackBarZoom.Minimum && textVal <= uiTrackBarZoom.Maximum) {
+                if (Int32.TryParse(this.uiTextBoxZoom.Text, out textVal) && textVal >= uiTrackBarZoom.Minimum && textVal <= uiTrackBarZoom.Maximum) {
                     this.uiTrackBarZoom.Value = textVal;
                     this.zoom = textVal;
                     this.uiTextBoxZoom.Text = this.zoom.ToString();
@@ -1153,9 +1156,9 @@ namespace Obvodex.STSeries.SignAndSave {
 
             }
 
-            int textVal = Int32.Parse(this.uiTextBoxZoom.Text);
+            int textVal;
 
-            if (textVal >= uiTrackBarZoom.Minimum && textVal <= uiTrackBarZoom.Maximum) {
+            if (Int32.TryParse(this.uiTextBoxZoom.Text, out textVal) && textVal >= uiTrackBarZoom.Minimum && textVal <= uiTrackBarZoom.Maximum) {
                 this.uiTrackBarZoom.Value = textVal;
                 this.zoom = textVal;
                 this.uiTextBoxZoom.Text = this.zoom.ToString();

@@ -124,8 +124,8 @@ namespace Obvodex.STSeries.SignAndSave
             {
 
                 // A null encoding lets the writer use its default UTF-8. The file is created or
-                // overwritten here; if the Obvodex\SignAndSave folder does not exist the
-                // constructor throws, and the catch below drops it, so nothing is written.
+                // overwritten here, in the Obvodex\SignAndSave folder made first if missing.
+                file.Directory.Create();
                 using (XmlTextWriter writer = new XmlTextWriter(file.ToString(), null))
                 {
                     writer.WriteStartDocument();
