@@ -31,6 +31,7 @@ namespace Obvodex.STSeries.SignAndSave {
             this.uiTextBoxHelp.ReadOnly = true;
             this.uiTextBoxHelp.Size = new System.Drawing.Size(400, 150);
             this.uiTextBoxHelp.TabIndex = 0;
+            this.uiTextBoxHelp.TabStop = false;
             this.uiTextBoxHelp.Text = "The Workflows tab sets what follows a signature in each program: Sign And Save, "
                 + "Adobe Acrobat, MS Word and MS Excel.\r\n\r\n"
                 + "No Workflow: the signature is only signed and saved.\r\n"
