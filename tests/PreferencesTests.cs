@@ -97,6 +97,15 @@ namespace Obvodex.Tests
         }
 
         [Fact]
+        public void WithNoSettingsFileTheCheckedPlacementIsTheOneUsed()
+        {
+            Preferences preferences = new Preferences(CallingProgram.MicrosoftWord);
+
+            Assert.Equal(SignaturePlacementLocation.BehindText, preferences.SignaturePlacement);
+            Assert.True(Field<RadioButton>(preferences, "uiRadioButtonBehind").Checked);
+        }
+
+        [Fact]
         public void TheThicknessSliderPositionMapsToTheLineThickness()
         {
             Preferences preferences = new Preferences(CallingProgram.SignAndSave);

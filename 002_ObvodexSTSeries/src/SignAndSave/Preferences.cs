@@ -1621,7 +1621,6 @@ namespace Obvodex.STSeries.SignAndSave {
             // uiRadioButtonInFront
             // 
             this.uiRadioButtonInFront.AutoSize = true;
-            this.uiRadioButtonInFront.Checked = true;
             this.uiRadioButtonInFront.Location = new System.Drawing.Point(31, 59);
             this.uiRadioButtonInFront.Margin = new System.Windows.Forms.Padding(4);
             this.uiRadioButtonInFront.Name = "uiRadioButtonInFront";
@@ -1647,6 +1646,7 @@ namespace Obvodex.STSeries.SignAndSave {
             // uiRadioButtonBehind
             // 
             this.uiRadioButtonBehind.AutoSize = true;
+            this.uiRadioButtonBehind.Checked = true;
             this.uiRadioButtonBehind.Location = new System.Drawing.Point(31, 116);
             this.uiRadioButtonBehind.Margin = new System.Windows.Forms.Padding(4);
             this.uiRadioButtonBehind.Name = "uiRadioButtonBehind";
