@@ -136,6 +136,20 @@ namespace Obvodex.Tests
         }
 
         [Theory]
+        [InlineData("Defaults.xml")]
+        [InlineData("WorkflowPreferences.xml")]
+        public void AFailedWriteIsReportedAndKeepsTheWindowOpen(string file)
+        {
+            // A folder in the file's place cannot be written.
+            Directory.CreateDirectory(Path.Combine(AppData, "Obvodex", "SignAndSave", file));
+            Preferences preferences = new Preferences(CallingProgram.SignAndSave);
+            preferences.Show();
+
+            Assert.Equal(1, ClosingDialogs(() => Call(preferences, "UI_Button_Save_Click", null, EventArgs.Empty)));
+            Assert.True(preferences.Visible);
+        }
+
+        [Theory]
         [InlineData("LineThickness", "KeyPress", "")]
         [InlineData("LineThickness", "Leave", "99999999999")]
         [InlineData("Zoom", "KeyPress", "99999999999")]

@@ -524,7 +524,8 @@ namespace Obvodex.STSeries.SignAndSave {
 
         /// <summary>
         /// Writes the whole settings file and then hands the workflow choices to
-        /// WorkflowPreferencesManager. The window closes in every case.
+        /// WorkflowPreferencesManager. The window closes once both are written; a failed write is
+        /// reported and the window stays open with the entered values.
         /// </summary>
         private void UI_Button_Save_Click(object sender, System.EventArgs e) {
 
@@ -550,6 +551,7 @@ namespace Obvodex.STSeries.SignAndSave {
 
             // Make a new FileInfo using the modified path.
             FileInfo preferencesPath = new FileInfo(appDataPath);
+            bool saved = true;
 
             try {
                 // XmlTextWriter creates or overwrites the file at this path, in its folder made
@@ -606,8 +608,11 @@ namespace Obvodex.STSeries.SignAndSave {
 
                 }
             } catch (ObjectDisposedException) {
+                saved = false;
             } catch (IOException) {
+                saved = false;
             } catch (Exception) {
+                saved = false;
             }
 
 
@@ -643,8 +648,12 @@ namespace Obvodex.STSeries.SignAndSave {
 
             // This persists all four workflow preferences at once, after every property has been
             // set.
-            WorkflowPreferencesManager.Instance().SavePreferences();
+            saved &= WorkflowPreferencesManager.Instance().SavePreferences();
 
+            if (!saved) {
+                MessageBox.Show("The preferences could not be saved.");
+                return;
+            }
             this.Close();
         }
 

@@ -112,9 +112,9 @@ namespace Obvodex.STSeries.SignAndSave
 
         /// <summary>
         /// Writes all four preferences to the same file LoadPreferences reads. Every exception is
-        /// swallowed, so a failed save leaves no sign to the caller.
+        /// caught, and a failed save returns false so that the caller can report it.
         /// </summary>
-        public void SavePreferences()
+        public bool SavePreferences()
         {
             string fullPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
             fullPath = fullPath + "\\Obvodex\\SignAndSave\\WorkflowPreferences.xml";
@@ -192,12 +192,13 @@ namespace Obvodex.STSeries.SignAndSave
             }
             catch (ObjectDisposedException)
             {
-
+                return false;
             }
             catch (IOException)
-            { }
+            { return false; }
             catch (Exception)
-            { }
+            { return false; }
+            return true;
         }
 
         public string AdobePreference
