@@ -78,12 +78,14 @@ namespace Obvodex.STSeries.ObmeVel
             {
                 // Passing the icon through an ImageList yields an Image that can be converted.
                 Icon imageicon = (Icon)Resources.ST;
-                ImageList icons = new ImageList();
-                icons.Images.Add(imageicon);
+                using (ImageList icons = new ImageList())
+                {
+                    icons.Images.Add(imageicon);
 
-                image =
-                    (stdole.IPictureDisp)
-                    ConvertImage.Convert(icons.Images[0]);
+                    image =
+                        (stdole.IPictureDisp)
+                        ConvertImage.Convert(icons.Images[0]);
+                }
             }
             catch (Exception ex)
             {
@@ -179,9 +181,10 @@ namespace Obvodex.STSeries.ObmeVel
                 this.frmSignAndSave.Focus();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                // As in GetImage, the error is shown.
+                MessageBox.Show(ex.Message);
                 return;
             }
         }
