@@ -77,14 +77,11 @@ namespace Obvodex.STSeries.ObmeVel
             try
             {
                 // Passing the icon through an ImageList yields an Image that can be converted.
-                Icon imageicon = (Icon)Resources.ST;
                 using (ImageList icons = new ImageList())
                 {
-                    icons.Images.Add(imageicon);
+                    icons.Images.Add(Resources.ST);
 
-                    image =
-                        (stdole.IPictureDisp)
-                        ConvertImage.Convert(icons.Images[0]);
+                    image = ConvertImage.Convert(icons.Images[0]);
                 }
             }
             catch (Exception ex)
