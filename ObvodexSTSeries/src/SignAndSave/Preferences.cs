@@ -743,17 +743,17 @@ namespace Obvodex.STSeries.SignAndSave {
         }
 
         /// <summary>
-        /// Key value 13 is Enter. If the typed text matched no entry, the text is put back to the
-        /// current colour's name or to "Custom...".
+        /// On Enter, if the typed text matched no entry, the text is put back to the current
+        /// colour's name or to "Custom...".
         /// </summary>
         private void UI_ComboBox_BackgroundColor_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e) {
 
-            if (e.KeyValue == 13) {
+            if (e.KeyCode == Keys.Enter) {
 
                 if (uiComboBoxBackgroundColor.SelectedIndex < 0) {
 
                     if (backgroundColor.IsNamedColor) {
-                        uiComboBoxBackgroundColor.Text = backgroundColor.Name.ToString();
+                        uiComboBoxBackgroundColor.Text = backgroundColor.Name;
                     } else {
                         // The flag is cleared first so that selecting "Custom..." here only
                         // relabels the box and does not open the colour dialog. The selection
@@ -775,7 +775,7 @@ namespace Obvodex.STSeries.SignAndSave {
             if (uiComboBoxBackgroundColor.SelectedIndex < 0) {
 
                 if (backgroundColor.IsNamedColor) {
-                    uiComboBoxBackgroundColor.Text = backgroundColor.Name.ToString();
+                    uiComboBoxBackgroundColor.Text = backgroundColor.Name;
                 } else {
                     this.openCustomDialog = false;
                     uiComboBoxBackgroundColor.Text = "Custom...";
@@ -817,7 +817,7 @@ namespace Obvodex.STSeries.SignAndSave {
                             // list by setting Text, which re-enters this handler with that entry
                             // selected.
                             if (colorDialog.Color.IsNamedColor) {
-                                uiComboBoxBackgroundColor.Text = colorDialog.Color.Name.ToString();
+                                uiComboBoxBackgroundColor.Text = colorDialog.Color.Name;
                             } else {
                                 this.backgroundColor = colorDialog.Color;
                                 uiLabelBackgroundColorIndicator.BackColor = colorDialog.Color;
@@ -827,7 +827,7 @@ namespace Obvodex.STSeries.SignAndSave {
                             // On cancel, the box shows the previous colour again. A previous
                             // custom colour relabels to "Custom..." without reopening the dialog.
                             if (backgroundColor.IsNamedColor) {
-                                uiComboBoxBackgroundColor.Text = backgroundColor.Name.ToString();
+                                uiComboBoxBackgroundColor.Text = backgroundColor.Name;
                             } else {
                                 this.openCustomDialog = false;
                                 uiComboBoxBackgroundColor.Text = "Custom...";
@@ -896,12 +896,12 @@ namespace Obvodex.STSeries.SignAndSave {
 
         private void UI_ComboBox_SignatureColor_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e) {
 
-            if (e.KeyValue == 13) {
+            if (e.KeyCode == Keys.Enter) {
 
                 if (uiComboBoxSignatureColor.SelectedIndex < 0) {
 
                     if (inkColor.IsNamedColor) {
-                        uiComboBoxSignatureColor.Text = inkColor.Name.ToString();
+                        uiComboBoxSignatureColor.Text = inkColor.Name;
                     } else {
                         this.openCustomDialog = false;
                         uiComboBoxSignatureColor.Text = "Custom...";
@@ -916,7 +916,7 @@ namespace Obvodex.STSeries.SignAndSave {
             if (uiComboBoxSignatureColor.SelectedIndex < 0) {
 
                 if (inkColor.IsNamedColor) {
-                    uiComboBoxSignatureColor.Text = inkColor.Name.ToString();
+                    uiComboBoxSignatureColor.Text = inkColor.Name;
                 } else {
                     this.openCustomDialog = false;
                     uiComboBoxSignatureColor.Text = "Custom...";
@@ -950,7 +950,7 @@ namespace Obvodex.STSeries.SignAndSave {
                         if (colorDialog.ShowDialog() == DialogResult.OK) {
 
                             if (colorDialog.Color.IsNamedColor) {
-                                uiComboBoxSignatureColor.Text = colorDialog.Color.Name.ToString();
+                                uiComboBoxSignatureColor.Text = colorDialog.Color.Name;
                             } else {
                                 this.inkColor = colorDialog.Color;
                                 uiLabelSignatureColorIndicator.BackColor = colorDialog.Color;
@@ -958,7 +958,7 @@ namespace Obvodex.STSeries.SignAndSave {
                         } else {
 
                             if (inkColor.IsNamedColor) {
-                                uiComboBoxSignatureColor.Text = inkColor.Name.ToString();
+                                uiComboBoxSignatureColor.Text = inkColor.Name;
                             } else {
                                 this.openCustomDialog = false;
                                 uiComboBoxSignatureColor.Text = "Custom...";
