@@ -695,11 +695,11 @@ namespace Obvodex.STSeries.SignAndSave {
 
             if (e.Index >= 0) {
 
-                Rectangle r1 = rOuter;
-                r1.Width = 125;
+                Rectangle nameBounds = rOuter;
+                nameBounds.Width = 125;
                 // The swatch starts 130 px in and leaves a 5 px right margin and a 2 px top and
                 // bottom inset.
-                Rectangle r2 = new Rectangle(r1.Location.X + 130, r1.Location.Y + 2, rOuter.Width - 135, r1.Height - 4);
+                Rectangle swatchBounds = new Rectangle(nameBounds.Location.X + 130, nameBounds.Location.Y + 2, rOuter.Width - 135, nameBounds.Height - 4);
 
 
                 StringFormat stringFormat = new StringFormat();
@@ -708,22 +708,22 @@ namespace Obvodex.STSeries.SignAndSave {
 
                 if (e.Index < this.colorList.Count) {
 
-                    SolidBrush itemTextBgColor = new SolidBrush((Color)this.colorList[e.Index]);
+                    SolidBrush swatchBrush = new SolidBrush((Color)this.colorList[e.Index]);
 
                     // A state of exactly NoAccelerator|NoFocusRect is an entry that is neither
                     // selected nor focused, so it is drawn on white. Every other state is drawn
                     // highlighted in light blue.
                     if (e.State == (DrawItemState.NoAccelerator | DrawItemState.NoFocusRect)) {
                         e.Graphics.FillRectangle(new SolidBrush(Color.White),rOuter);
-                        e.Graphics.DrawString(itemTextBgColor.Color.Name, new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), r1, stringFormat);
-                        g.FillRectangle(itemTextBgColor, r2);
-                        g.DrawRectangle(new Pen(Color.Black), r2);
+                        e.Graphics.DrawString(swatchBrush.Color.Name, new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), nameBounds, stringFormat);
+                        g.FillRectangle(swatchBrush, swatchBounds);
+                        g.DrawRectangle(new Pen(Color.Black), swatchBounds);
                         e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.Black), 1), rOuter);
                     } else {
                         e.Graphics.FillRectangle(new SolidBrush(Color.LightBlue), rOuter);
-                        e.Graphics.DrawString(itemTextBgColor.Color.Name, new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), r1, stringFormat);
-                        g.FillRectangle(itemTextBgColor, r2);
-                        g.DrawRectangle(new Pen(Color.Black), r2);
+                        e.Graphics.DrawString(swatchBrush.Color.Name, new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), nameBounds, stringFormat);
+                        g.FillRectangle(swatchBrush, swatchBounds);
+                        g.DrawRectangle(new Pen(Color.Black), swatchBounds);
                         e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.Black), 1), rOuter);
 
                     }
@@ -731,11 +731,11 @@ namespace Obvodex.STSeries.SignAndSave {
 
                     if (e.State == (DrawItemState.NoAccelerator | DrawItemState.NoFocusRect)) {
                         e.Graphics.FillRectangle(new SolidBrush(Color.White),rOuter);
-                        e.Graphics.DrawString("Custom...", new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), r1, stringFormat);
+                        e.Graphics.DrawString("Custom...", new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), nameBounds, stringFormat);
                       e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.Black), 1), rOuter);
                     } else {
                         e.Graphics.FillRectangle(new SolidBrush(Color.LightBlue), rOuter);
-                        e.Graphics.DrawString("Custom...", new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), r1, stringFormat);
+                        e.Graphics.DrawString("Custom...", new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), nameBounds, stringFormat);
                         e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.Black), 1), rOuter);
                     }
                 }
@@ -852,9 +852,9 @@ namespace Obvodex.STSeries.SignAndSave {
 
             if (e.Index >= 0) {
 
-                Rectangle r1 = rOuter;
-                r1.Width = 125;
-                Rectangle r2 = new Rectangle(r1.Location.X + 130, r1.Location.Y + 2, rOuter.Width - 135, r1.Height - 4);
+                Rectangle nameBounds = rOuter;
+                nameBounds.Width = 125;
+                Rectangle swatchBounds = new Rectangle(nameBounds.Location.X + 130, nameBounds.Location.Y + 2, rOuter.Width - 135, nameBounds.Height - 4);
 
 
                 StringFormat stringFormat = new StringFormat();
@@ -863,19 +863,19 @@ namespace Obvodex.STSeries.SignAndSave {
 
                 if (e.Index < this.colorList.Count) {
 
-                    SolidBrush itemTextBgColor = new SolidBrush((Color)this.colorList[e.Index]);
+                    SolidBrush swatchBrush = new SolidBrush((Color)this.colorList[e.Index]);
 
                     if (e.State == (DrawItemState.NoAccelerator | DrawItemState.NoFocusRect)) {
                         e.Graphics.FillRectangle(new SolidBrush(Color.White),rOuter);
-                        e.Graphics.DrawString(itemTextBgColor.Color.Name, new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), r1, stringFormat);
-                        g.FillRectangle(itemTextBgColor, r2);
-                        g.DrawRectangle(new Pen(Color.Black), r2);
+                        e.Graphics.DrawString(swatchBrush.Color.Name, new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), nameBounds, stringFormat);
+                        g.FillRectangle(swatchBrush, swatchBounds);
+                        g.DrawRectangle(new Pen(Color.Black), swatchBounds);
                         e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.Black), 1), rOuter);
                     } else {
                         e.Graphics.FillRectangle(new SolidBrush(Color.LightBlue), rOuter);
-                        e.Graphics.DrawString(itemTextBgColor.Color.Name, new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), r1, stringFormat);
-                        g.FillRectangle(itemTextBgColor, r2);
-                        g.DrawRectangle(new Pen(Color.Black), r2);
+                        e.Graphics.DrawString(swatchBrush.Color.Name, new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), nameBounds, stringFormat);
+                        g.FillRectangle(swatchBrush, swatchBounds);
+                        g.DrawRectangle(new Pen(Color.Black), swatchBounds);
                         e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.Black), 1), rOuter);
 
                     }
@@ -883,11 +883,11 @@ namespace Obvodex.STSeries.SignAndSave {
 
                     if (e.State == (DrawItemState.NoAccelerator | DrawItemState.NoFocusRect)) {
                         e.Graphics.FillRectangle(new SolidBrush(Color.White),rOuter);
-                        e.Graphics.DrawString("Custom...", new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), r1, stringFormat);
+                        e.Graphics.DrawString("Custom...", new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), nameBounds, stringFormat);
                       e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.Black), 1), rOuter);
                     } else {
                         e.Graphics.FillRectangle(new SolidBrush(Color.LightBlue), rOuter);
-                        e.Graphics.DrawString("Custom...", new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), r1, stringFormat);
+                        e.Graphics.DrawString("Custom...", new Font("Ariel", 8, FontStyle.Regular), new SolidBrush(Color.Black), nameBounds, stringFormat);
                         e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.Black), 1), rOuter);
                     }
                 }
