@@ -4,7 +4,7 @@ namespace Obvodex.STSeries.SignAndSave
     {
         private System.Windows.Forms.PictureBox uiPictureBoxLogo;
         private System.Windows.Forms.Label uiLabelVersion;
-        private System.Windows.Forms.Label uiLabelCopywrite;
+        private System.Windows.Forms.Label uiLabelCopyright;
         private System.Windows.Forms.Button uiButtonOK;
         /// <summary>
         ///  Required designer variable.
@@ -31,7 +31,7 @@ namespace Obvodex.STSeries.SignAndSave
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AboutSignAndSave));
             this.uiPictureBoxLogo = new System.Windows.Forms.PictureBox();
             this.uiLabelVersion = new System.Windows.Forms.Label();
-            this.uiLabelCopywrite = new System.Windows.Forms.Label();
+            this.uiLabelCopyright = new System.Windows.Forms.Label();
             this.uiButtonOK = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.uiPictureBoxLogo)).BeginInit();
             this.SuspendLayout();
@@ -59,16 +59,16 @@ namespace Obvodex.STSeries.SignAndSave
             this.uiLabelVersion.Text = "ScripTouch™ Sign And Save Version 0.0.0.0";
             this.uiLabelVersion.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // uiLabelCopywrite
+            // uiLabelCopyright
             // 
-            this.uiLabelCopywrite.BackColor = System.Drawing.Color.Transparent;
-            this.uiLabelCopywrite.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.uiLabelCopywrite.Location = new System.Drawing.Point(12, 188);
-            this.uiLabelCopywrite.Name = "uiLabelCopywrite";
-            this.uiLabelCopywrite.Size = new System.Drawing.Size(303, 23);
-            this.uiLabelCopywrite.TabIndex = 2;
-            this.uiLabelCopywrite.Text = "Copyright © 2013 Obvodex Corporation";
-            this.uiLabelCopywrite.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.uiLabelCopyright.BackColor = System.Drawing.Color.Transparent;
+            this.uiLabelCopyright.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.uiLabelCopyright.Location = new System.Drawing.Point(12, 188);
+            this.uiLabelCopyright.Name = "uiLabelCopyright";
+            this.uiLabelCopyright.Size = new System.Drawing.Size(303, 23);
+            this.uiLabelCopyright.TabIndex = 2;
+            this.uiLabelCopyright.Text = "Copyright © 2013 Obvodex Corporation";
+            this.uiLabelCopyright.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // uiButtonOK
             // 
@@ -86,7 +86,7 @@ namespace Obvodex.STSeries.SignAndSave
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(327, 273);
             this.Controls.Add(this.uiButtonOK);
-            this.Controls.Add(this.uiLabelCopywrite);
+            this.Controls.Add(this.uiLabelCopyright);
             this.Controls.Add(this.uiLabelVersion);
             this.Controls.Add(this.uiPictureBoxLogo);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

@@ -13,10 +13,10 @@ namespace Obvodex.STSeries.SignAndSave
             // Reads the machine type stamped in this assembly's image, not the running process.
             System.Reflection.Assembly.GetExecutingAssembly().ManifestModule.GetPEKind(out peKind, out machine);
             // Stays empty for other machine types, leaving a trailing space after the version.
-            String x64 = "";
-            if (machine == System.Reflection.ImageFileMachine.AMD64) { x64 = "64 bit"; }
-            else if (machine == System.Reflection.ImageFileMachine.I386) { x64 = "32 bit"; }
-            uiLabelVersion.Text = "ScripTouch™ Sign And Save Version " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + " " + x64;
+            String bitness = "";
+            if (machine == System.Reflection.ImageFileMachine.AMD64) { bitness = "64 bit"; }
+            else if (machine == System.Reflection.ImageFileMachine.I386) { bitness = "32 bit"; }
+            uiLabelVersion.Text = "ScripTouch™ Sign And Save Version " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + " " + bitness;
 
         }
 
